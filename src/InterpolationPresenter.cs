@@ -114,6 +114,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
       public void RunEngine(string configFileLoaded, InterpolationToolParameters param, bool bPreviewMode)
       {
          var engine = new InterpolationEngine.InterpolationEngine(WorkItem, param, bPreviewMode);
+         engine.Run();
       }
 
 
