@@ -477,10 +477,9 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             }
             catch
             {
-                // This test reads assigmentMethod as it was before this call, because the method
-                // is only written further down. Only for method 0 does unparsable source text
-                // count as a raster file name.
-                if (_param.assigmentMethod == 0)
+                // Only for the raster method does unparsable source text count as a raster file
+                // name.
+                if (radioButtonAssignRaster.Checked)
                 {
                     _param.sRasterFile = comboBoxSourceLayer.Text;
                 }
@@ -930,7 +929,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
 
         private void textBoxAssignedValue_TextChanged(object sender, EventArgs e)
         {
-            UpdateExecutionButtons(3);
+            UpdateExecutionButtons(1);
         }
 
         private void comboBoxTargetLayer_SelectedIndexChanged(object sender, EventArgs e)
