@@ -108,6 +108,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationEngine
          if (_param.assigmentMethod < 1 || _param.assigmentMethod > 4) return;
          DataRowCollection rows = _dataTables.GetCSTable(ToolUtil.GetLayerTableName(_param.SourceLayer.ToString())).Rows;
          _sources = rows.Cast<DataRow>().Where(row => !row.IsNull(_param.SourceAttribute)).ToList();
+         if (_param.assigmentMethod < 3) return;
          _sourceByMuid = rows.Cast<DataRow>().ToDictionary(row => Convert.ToString(row["MUID"]));
          _sourceIsLink = _param.SourceLayer == Layers.msm_Link;
          _links = _dataTables.GetCSTable(NetorkLayers.msm_Link.ToString()).Rows.Cast<DataRow>()
