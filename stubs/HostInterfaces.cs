@@ -106,7 +106,7 @@ namespace LANNOLOR.Amelia.DataModule.Interface.Services
          get { return new CSColumn(_columns[index]); }
       }
 
-      /// <summary>The column of that field; an unknown field throws.</summary>
+      /// <summary>The column of that field; for an unknown field its members throw.</summary>
       public CSColumn this[string field]
       {
          get { return new CSColumn(_columns[field]); }

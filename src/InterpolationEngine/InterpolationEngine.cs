@@ -66,8 +66,11 @@ namespace LANNOLOR.Amelia.Tools.InterpolationEngine
             Report(this, "Processing " + row["MUID"]);
          }
          if (!_previewMode)
+         {
+            object attributeStatus = AttributeStatusCode();
             foreach (KeyValuePair<DataRow, double> assignment in values)
-               Assign(assignment.Key, assignment.Value);
+               Assign(assignment.Key, assignment.Value, attributeStatus);
+         }
          _param.nProcessedFeatures = values.Count;
          Report(this, "Processing finished");
       }
@@ -260,20 +263,25 @@ namespace LANNOLOR.Amelia.Tools.InterpolationEngine
          return best;
       }
 
+      /// <summary>The StatusCodeNo of the status named sAttributeStatus, null when none is to be written.</summary>
+      private object AttributeStatusCode()
+      {
+         if (!_param.bOverallChangeAttributeStatus) return null;
+         DataRow status = _dataTables.GetCSTable("m_StatusCode").Rows.Cast<DataRow>()
+            .FirstOrDefault(code => Convert.ToString(code["StatusCodeName"]) == _param.sAttributeStatus);
+         return status == null ? null : status["StatusCodeNo"];
+      }
+
       /// <summary>Writes the value in the target attribute, and the record and attribute statuses when asked.</summary>
-      private void Assign(DataRow row, double value)
+      private void Assign(DataRow row, double value, object attributeStatus)
       {
          DataColumn column = row.Table.Columns[_param.TargetAttribute];
          row[column] = Convert.ChangeType(value, column.DataType, CultureInfo.InvariantCulture);
          if (_param.bOverallChangeStatus && _param.iRecordStatusIndex >= 0)
             row[_param.iRecordStatusIndex] = _param.iRecordStatus;
          string statusColumn = _param.TargetAttribute + "_S";
-         if (_param.bOverallChangeAttributeStatus && row.Table.Columns.Contains(statusColumn))
-         {
-            DataRow status = _dataTables.GetCSTable("m_StatusCode").Rows.Cast<DataRow>()
-               .FirstOrDefault(code => Convert.ToString(code["StatusCodeName"]) == _param.sAttributeStatus);
-            if (status != null) row[statusColumn] = status["StatusCodeNo"];
-         }
+         if (attributeStatus != null && row.Table.Columns.Contains(statusColumn))
+            row[statusColumn] = attributeStatus;
       }
    }
 
