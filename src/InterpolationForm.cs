@@ -264,8 +264,8 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
         {
             
                 // In raster mode the source attribute list holds only the fixed "Pixel Value"
-                // entry, so it is not replaced with table columns.
-                if (_presenter != null && !radioButtonAssignRaster.Checked)
+                // entry, so it is not replaced with table columns; nor is it without a layer.
+                if (_presenter != null && !radioButtonAssignRaster.Checked && comboBoxSourceLayer.SelectedItem != null)
                 {
                     string layerTable = ToolUtil.GetLayerTableName(comboBoxSourceLayer.SelectedItem.ToString());
                     List<string> myColNames = _presenter.columnNames(layerTable);
@@ -491,9 +491,11 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             _param.SourceAttribute = comboBoxSourceAttribute.Text;
 
             _param.nNeighbours = (int)numericUpDownMaxNo.Value;
-            _param.dFixedValue = Convert.ToDouble(textBoxAssignedValue.Text);
-            _param.dSearhRadius = Convert.ToDouble(textBoxMaxRadius.Text);
-            _param.iMaxFeatureSkip = Convert.ToInt32(textBoxMaxNoFeature.Text);
+            // A box that validation skips for this method may be empty or not a number; it is
+            // then stored as 0.
+            double.TryParse(textBoxAssignedValue.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out _param.dFixedValue);
+            double.TryParse(textBoxMaxRadius.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out _param.dSearhRadius);
+            int.TryParse(textBoxMaxNoFeature.Text, NumberStyles.Integer, CultureInfo.CurrentCulture, out _param.iMaxFeatureSkip);
 
 
             #region//Assignment Method
@@ -820,8 +822,8 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
                         return false;
                     }
                     // A direct value is allowed only for a target attribute the presenter reports
-                    // as holding a value. Empty text always fails.
-                    if (radioButtonAssingDirecly.Checked && (textBoxAssignedValue.Text == "" || !_presenter.IsValue(ToolUtil.GetLayerTableName(comboBoxTargetLayer.Text), comboBoxTargetAttribute.Text)))
+                    // as holding a value. Text that is not a number always fails.
+                    if (radioButtonAssingDirecly.Checked && (!double.TryParse(textBoxAssignedValue.Text, NumberStyles.Float, ci, out _) || !_presenter.IsValue(ToolUtil.GetLayerTableName(comboBoxTargetLayer.Text), comboBoxTargetAttribute.Text)))
                     {
                         return false;
                     }

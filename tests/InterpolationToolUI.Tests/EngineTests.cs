@@ -53,6 +53,8 @@ namespace InterpolationToolUI.Tests
       {
          using (ToolWindow tool = new ToolWindow())
          {
+            tool.Check("radioButtonAssingDirecly");
+            tool.Type("textBoxAssignedValue", "");
             tool.Choose("radioButtonAssignNearest", "msm_Catchment", "ImpArea", "msm_Node", "InvertLevel");
             tool.Check("checkBoxOnlyNull", false);
             typeof(InterpolationForm).GetMethod("btnPreview_Click_1", BindingFlags.NonPublic | BindingFlags.Instance)

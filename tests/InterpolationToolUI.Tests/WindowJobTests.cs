@@ -108,6 +108,12 @@ namespace InterpolationToolUI.Tests
             tool.Choose("radioButtonAssignNearest", "msm_Node", "GroundLevel", "msm_Node", "InvertLevel");
             AssertRunnable(tool);
 
+            tool.Find<ComboBox>("comboBoxSourceLayer").SelectedIndex = -1;
+            AssertBlocked(tool, 1);
+            tool.Select("comboBoxSourceLayer", "msm_Node");
+            tool.Select("comboBoxSourceAttribute", "InvertLevel");
+            AssertRunnable(tool);
+
             tool.Find<ComboBox>("comboBoxTargetAttribute").SelectedIndex = -1;
             AssertBlocked(tool, 0);
             tool.Select("comboBoxTargetAttribute", "GroundLevel");
@@ -138,6 +144,8 @@ namespace InterpolationToolUI.Tests
 
             tool.Check("radioButtonAssingDirecly");
             tool.Type("textBoxAssignedValue", "");
+            AssertBlocked(tool, 1);
+            tool.Type("textBoxAssignedValue", "abc");
             AssertBlocked(tool, 1);
             tool.Type("textBoxAssignedValue", "5");
             AssertRunnable(tool);
