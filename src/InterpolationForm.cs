@@ -223,7 +223,12 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
                 switch (tableName)
                 {
                     case "m_StatusCode":
+                        // The reload refills the target attributes and status lists: the chosen
+                        // attribute is selected again and the overall page is revalidated.
+                        var targetAttribute = comboBoxTargetAttribute.Text;
                         _LoadStatusCodes();
+                        comboBoxTargetAttribute.Text = targetAttribute;
+                        UpdateExecutionButtons(3);
                         break;
                     default:
                         //Do nothing

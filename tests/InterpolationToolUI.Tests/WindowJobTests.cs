@@ -232,13 +232,16 @@ namespace InterpolationToolUI.Tests
          using (ToolWindow tool = new ToolWindow())
          using (new MainWindow(tool.Model, TempFile(".xml"), tool.WorkItem))
          {
-            tool.Select("comboBoxTargetAttribute", "GroundLevel");
+            tool.Choose("radioButtonAssignNearest", "msm_Node", "GroundLevel", "msm_Node", "InvertLevel");
+            tool.Check("checkBoxRecordStatus");
+            tool.Select("comboBoxRecordStatus", "Measured");
             ToolWindow.Row(tool.Model, "msm_Node", "N0")["GroundLevel"] = 15.0;
             Assert.Equal("GroundLevel", tool.Find<ComboBox>("comboBoxTargetAttribute").Text);
 
             tool.Model.Tables["m_StatusCode"].Rows[0]["StatusCodeName"] = "Surveyed";
             Assert.Equal("Surveyed", tool.Items("comboBoxRecordStatus")[0]);
             Assert.Equal("Surveyed", tool.Items("comboBoxAttributeStatus")[0]);
+            AssertBlocked(tool, 3);
          }
       }
 
