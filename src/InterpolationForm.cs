@@ -613,9 +613,9 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             tabControlDX2.SelectedTabPage = tabControlDX2.TabPages[(int)TabPages.Report];
             if (_presenter != null)
             {
-                // Preview silently does nothing when either attribute is empty, although the
-                // report page has already been shown.
-                if (comboBoxSourceAttribute.Text == "")
+                // Preview silently does nothing when an attribute is empty, although the report
+                // page has already been shown. A direct value needs no source attribute.
+                if (comboBoxSourceAttribute.Text == "" && !radioButtonAssingDirecly.Checked)
                 {
                     return;
                 }
@@ -804,6 +804,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             radioButton23.Enabled = radioButtonIntNeighbours.Checked;
             radioButton24.Enabled = radioButtonIntNeighbours.Checked;
             radioButtonMinValueNeighbours.Enabled = radioButtonIntNeighbours.Checked;
+            textBoxMaxRadius.Enabled = radioButtonBetweenFeatures.Checked || radioButtonAssignNearest.Checked || radioButtonIntNeighbours.Checked;
 
             UpdateLayersList();
         }
@@ -887,15 +888,15 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
 
         private void radioButtonAssignNearest_CheckedChanged(object sender, EventArgs e)
         {
-            textBoxMaxRadius.Enabled = radioButtonBetweenFeatures.Checked || radioButtonAssignNearest.Checked;
+            textBoxMaxRadius.Enabled = radioButtonBetweenFeatures.Checked || radioButtonAssignNearest.Checked || radioButtonIntNeighbours.Checked;
             UpdateLayersList();
         }
 
         private void radioButtonBetweenFeatures_CheckedChanged(object sender, EventArgs e)
         {
-            textBoxMaxRadius.Enabled = radioButtonBetweenFeatures.Checked || radioButtonAssignNearest.Checked;
-            // The feature-count limit is used only by IDW; the radius is used by both IDW and
-            // nearest feature.
+            textBoxMaxRadius.Enabled = radioButtonBetweenFeatures.Checked || radioButtonAssignNearest.Checked || radioButtonIntNeighbours.Checked;
+            // The feature-count limit is used only by IDW; the radius is used by IDW, nearest
+            // feature and the closest node of network neighbours.
             textBoxMaxNoFeature.Enabled = radioButtonBetweenFeatures.Checked;
             UpdateLayersList();
         }

@@ -79,7 +79,7 @@ namespace InterpolationToolUI.Tests
 
             tool.Check("radioButtonIntNeighbours");
             Assert.Equal(networkLayers, tool.Items("comboBoxSourceLayer"));
-            Assert.False(tool.Find<TextBox>("textBoxMaxRadius").Enabled);
+            Assert.True(tool.Find<TextBox>("textBoxMaxRadius").Enabled);
             Assert.Equal(TabControlDX.TabPageState.Normal, tabs.GetTabPageState(tool.Page(2)));
             Assert.True(tool.Find<RadioButton>("radioButton16").Enabled);
             Assert.False(tool.Find<NumericUpDown>("numericUpDownMaxNo").Enabled);
