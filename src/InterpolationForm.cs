@@ -648,6 +648,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
         /// Rebuilds the source lists to suit the chosen method: raster files from the presenter,
         /// all layers for nearest or IDW, and network layers for the other methods. Selecting index
         /// 0 fires the source-layer change handler, which refills attributes and revalidates.
+        /// The overall page, whose radius rules depend on the method, is revalidated too.
         /// </summary>
         private void UpdateLayersList()
         {
@@ -680,6 +681,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             {
                 comboBoxSourceLayer.SelectedIndex = 0;
             }
+            UpdateExecutionButtons(3);
         }
 
         private void tabControlDX2_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)

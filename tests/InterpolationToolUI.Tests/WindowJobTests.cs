@@ -149,6 +149,13 @@ namespace InterpolationToolUI.Tests
             AssertBlocked(tool, 1);
             tool.Type("textBoxAssignedValue", "5");
             AssertRunnable(tool);
+
+            tool.Check("radioButtonIntNeighbours");
+            tool.Select("comboBoxSourceAttribute", "InvertLevel");
+            tool.Type("textBoxMaxRadius", "0");
+            AssertBlocked(tool, 3);
+            tool.Check("radioButtonAssignRaster");
+            AssertRunnable(tool);
          }
       }
 
