@@ -194,7 +194,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
         {
             // Both the target and the assignment pages depend on the target attribute, so both are
             // revalidated.
-            UpdateExecutionButtons(0);
+            UpdateExecutionButtons((int)TabPages.TargetSelection);
 
             // The direct-value option exists only when the target attribute is reported as a value
             // field. Switching to another attribute disables it.
@@ -203,12 +203,12 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             textBoxAssignedValue.Enabled = isValue && radioButtonAssingDirecly.Checked;
             radioButtonAssingDirecly.Enabled = isValue;
 
-            UpdateExecutionButtons(1);
+            UpdateExecutionButtons((int)TabPages.Assignment);
         }
 
         private void comboBox3_SelectedIndexChanged(object sender, EventArgs e)
         {
-            UpdateExecutionButtons(0);
+            UpdateExecutionButtons((int)TabPages.TargetSelection);
         }
 
         [EventSubscription("DbTableSynchronizing", ThreadOption.UserInterface)]
@@ -228,7 +228,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
                         var targetAttribute = comboBoxTargetAttribute.Text;
                         _LoadStatusCodes();
                         comboBoxTargetAttribute.Text = targetAttribute;
-                        UpdateExecutionButtons(3);
+                        UpdateExecutionButtons((int)TabPages.OverAllAssignment);
                         break;
                     default:
                         //Do nothing
@@ -262,7 +262,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             comboBoxRecordStatus.Items.AddRange(statusCodes);
             comboBoxAttributeStatus.Items.AddRange(statusCodes);
 
-            UpdateExecutionButtons(0);
+            UpdateExecutionButtons((int)TabPages.TargetSelection);
         }
 
         private void comboBoxSourceMapLayer_SelectedIndexChanged(object sender, EventArgs e)
@@ -281,7 +281,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             {
                 _toolTip.SetToolTip(comboBoxSourceLayer, comboBoxSourceLayer.SelectedItem.ToString());
                 }
-            UpdateExecutionButtons(1);
+            UpdateExecutionButtons((int)TabPages.Assignment);
         }
 
 
@@ -294,19 +294,19 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
         {
             textBoxMissingValue.Enabled = checkBoxMissingValue.Checked;
 
-            UpdateExecutionButtons(3);
+            UpdateExecutionButtons((int)TabPages.OverAllAssignment);
         }
 
         private void checkBoxRecordStatus_CheckedChanged(object sender, EventArgs e)
         {
             comboBoxRecordStatus.Enabled = checkBoxRecordStatus.Checked;
-            UpdateExecutionButtons(3);
+            UpdateExecutionButtons((int)TabPages.OverAllAssignment);
         }
 
         private void checkBoxAttributesStatus_CheckedChanged(object sender, EventArgs e)
         {
             comboBoxAttributeStatus.Enabled = checkBoxAttributesStatus.Checked;
-            UpdateExecutionButtons(3);
+            UpdateExecutionButtons((int)TabPages.OverAllAssignment);
         }
 
         private void btnConfigFile_Click(object sender, EventArgs e)
@@ -681,7 +681,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             {
                 comboBoxSourceLayer.SelectedIndex = 0;
             }
-            UpdateExecutionButtons(3);
+            UpdateExecutionButtons((int)TabPages.OverAllAssignment);
         }
 
         private void tabControlDX2_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
@@ -885,7 +885,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
 
         private void comboBoxSourceAttribute_SelectedIndexChanged(object sender, EventArgs e)
         {
-            UpdateExecutionButtons(1);
+            UpdateExecutionButtons((int)TabPages.Assignment);
         }
 
         private void radioButtonAssignNearest_CheckedChanged(object sender, EventArgs e)
@@ -914,32 +914,32 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
 
         private void textBoxMissingValue_TextChanged(object sender, EventArgs e)
         {
-            UpdateExecutionButtons(3);
+            UpdateExecutionButtons((int)TabPages.OverAllAssignment);
         }
 
         private void comboBoxRecordStatus_SelectedIndexChanged(object sender, EventArgs e)
         {
-            UpdateExecutionButtons(3);
+            UpdateExecutionButtons((int)TabPages.OverAllAssignment);
         }
 
         private void comboBoxAttributeStatus_SelectedIndexChanged(object sender, EventArgs e)
         {
-            UpdateExecutionButtons(3);
+            UpdateExecutionButtons((int)TabPages.OverAllAssignment);
         }
 
         private void textBoxMaxRadius_TextChanged(object sender, EventArgs e)
         {
-            UpdateExecutionButtons(3);
+            UpdateExecutionButtons((int)TabPages.OverAllAssignment);
         }
 
         private void textBoxMaxNoFeature_TextChanged(object sender, EventArgs e)
         {
-            UpdateExecutionButtons(3);
+            UpdateExecutionButtons((int)TabPages.OverAllAssignment);
         }
 
         private void textBoxAssignedValue_TextChanged(object sender, EventArgs e)
         {
-            UpdateExecutionButtons(1);
+            UpdateExecutionButtons((int)TabPages.Assignment);
         }
 
         private void comboBoxTargetLayer_SelectedIndexChanged(object sender, EventArgs e)
@@ -947,7 +947,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             // Changing the target layer reloads its columns and status codes before revalidating.
             _LoadStatusCodes();
 
-            UpdateExecutionButtons(3);
+            UpdateExecutionButtons((int)TabPages.OverAllAssignment);
         }
 
         #endregion
