@@ -82,7 +82,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             this.xtraTabPageAssignment = new DevExpress.XtraTab.XtraTabPage();
             this.textBoxAssignedValue = new System.Windows.Forms.TextBox();
             this.radioButtonIntAlongPath = new System.Windows.Forms.RadioButton();
-            this.radioButtonAssingDirecly = new System.Windows.Forms.RadioButton();
+            this.radioButtonAssignDirectly = new System.Windows.Forms.RadioButton();
             this.radioButtonIntNeighbours = new System.Windows.Forms.RadioButton();
             this.radioButtonBetweenFeatures = new System.Windows.Forms.RadioButton();
             this.radioButtonAssignNearest = new System.Windows.Forms.RadioButton();
@@ -694,7 +694,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             this.xtraTabPageAssignment.Appearance.HeaderActive.Options.UseForeColor = true;
             this.xtraTabPageAssignment.Controls.Add(this.textBoxAssignedValue);
             this.xtraTabPageAssignment.Controls.Add(this.radioButtonIntAlongPath);
-            this.xtraTabPageAssignment.Controls.Add(this.radioButtonAssingDirecly);
+            this.xtraTabPageAssignment.Controls.Add(this.radioButtonAssignDirectly);
             this.xtraTabPageAssignment.Controls.Add(this.radioButtonIntNeighbours);
             this.xtraTabPageAssignment.Controls.Add(this.radioButtonBetweenFeatures);
             this.xtraTabPageAssignment.Controls.Add(this.radioButtonAssignNearest);
@@ -729,16 +729,16 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             this.radioButtonIntAlongPath.UseVisualStyleBackColor = true;
             this.radioButtonIntAlongPath.CheckedChanged += new System.EventHandler(this.radioButtonIntAlongPath_CheckedChanged);
             // 
-            // radioButtonAssingDirecly
+            // radioButtonAssignDirectly
             // 
-            this.radioButtonAssingDirecly.AutoSize = true;
-            this.radioButtonAssingDirecly.Location = new System.Drawing.Point(75, 184);
-            this.radioButtonAssingDirecly.Name = "radioButtonAssingDirecly";
-            this.radioButtonAssingDirecly.Size = new System.Drawing.Size(172, 17);
-            this.radioButtonAssingDirecly.TabIndex = 92;
-            this.radioButtonAssingDirecly.Text = "Directly assign a value or NULL";
-            this.radioButtonAssingDirecly.UseVisualStyleBackColor = true;
-            this.radioButtonAssingDirecly.CheckedChanged += new System.EventHandler(this.radioButton11_CheckedChanged);
+            this.radioButtonAssignDirectly.AutoSize = true;
+            this.radioButtonAssignDirectly.Location = new System.Drawing.Point(75, 184);
+            this.radioButtonAssignDirectly.Name = "radioButtonAssignDirectly";
+            this.radioButtonAssignDirectly.Size = new System.Drawing.Size(172, 17);
+            this.radioButtonAssignDirectly.TabIndex = 92;
+            this.radioButtonAssignDirectly.Text = "Directly assign a value or NULL";
+            this.radioButtonAssignDirectly.UseVisualStyleBackColor = true;
+            this.radioButtonAssignDirectly.CheckedChanged += new System.EventHandler(this.radioButton11_CheckedChanged);
             // 
             // radioButtonIntNeighbours
             // 
@@ -1261,7 +1261,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
         private System.Windows.Forms.ComboBox comboBoxTargetLayer;
         private DevExpress.XtraTab.XtraTabPage xtraTabPageAssignment;
         private System.Windows.Forms.RadioButton radioButtonIntAlongPath;
-        private System.Windows.Forms.RadioButton radioButtonAssingDirecly;
+        private System.Windows.Forms.RadioButton radioButtonAssignDirectly;
         private System.Windows.Forms.RadioButton radioButtonIntNeighbours;
         private System.Windows.Forms.RadioButton radioButtonBetweenFeatures;
         private System.Windows.Forms.RadioButton radioButtonAssignNearest;

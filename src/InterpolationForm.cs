@@ -75,7 +75,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             label9.Text = Properties.Resources.InterpolationForm_Target_map_layer;
             xtraTabPageAssignment.Text = Properties.Resources.InterpolationForm_Assignment_Method;
             radioButtonIntAlongPath.Text = Properties.Resources.InterpolationForm_Linear_interpolation_along_network_path;
-            radioButtonAssingDirecly.Text = Properties.Resources.InterpolationForm_Directly_assign_a_value_or_NULL;
+            radioButtonAssignDirectly.Text = Properties.Resources.InterpolationForm_Directly_assign_a_value_or_NULL;
             radioButtonIntNeighbours.Text = Properties.Resources.InterpolationForm_Assignment_from_network_neighbours;
             radioButtonBetweenFeatures.Text = Properties.Resources.InterpolationForm_Use_IDW_interpolation_between_features;
             radioButtonAssignNearest.Text = Properties.Resources.InterpolationForm_Assign_from_nearest_feature;
@@ -200,8 +200,8 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             // field. Switching to another attribute disables it.
             var isValue = _presenter.IsValue(ToolUtil.GetLayerTableName(comboBoxTargetLayer.Text),
                                              comboBoxTargetAttribute.Text);
-            textBoxAssignedValue.Enabled = isValue && radioButtonAssingDirecly.Checked;
-            radioButtonAssingDirecly.Enabled = isValue;
+            textBoxAssignedValue.Enabled = isValue && radioButtonAssignDirectly.Checked;
+            radioButtonAssignDirectly.Enabled = isValue;
 
             UpdateExecutionButtons((int)TabPages.Assignment);
         }
@@ -357,7 +357,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
                         radioButtonIntAlongPath.Checked = true;
                         break;
                     case 5:
-                        radioButtonAssingDirecly.Checked = true;
+                        radioButtonAssignDirectly.Checked = true;
                         break;
                 }
 
@@ -525,7 +525,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             {
                 _param.assigmentMethod = 4;
             }
-            else if (radioButtonAssingDirecly.Checked)
+            else if (radioButtonAssignDirectly.Checked)
             {
                 _param.assigmentMethod = 5;
             }
@@ -615,7 +615,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             {
                 // Preview silently does nothing when an attribute is empty, although the report
                 // page has already been shown. A direct value needs no source attribute.
-                if (comboBoxSourceAttribute.Text == "" && !radioButtonAssingDirecly.Checked)
+                if (comboBoxSourceAttribute.Text == "" && !radioButtonAssignDirectly.Checked)
                 {
                     return;
                 }
@@ -633,7 +633,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             UpdateLayersList();
             // A direct value needs no source, so the source combos are disabled and the value box
             // is enabled.
-            var isChecked = radioButtonAssingDirecly.Checked;
+            var isChecked = radioButtonAssignDirectly.Checked;
             textBoxAssignedValue.Enabled = isChecked;
             comboBoxSourceAttribute.Enabled = !isChecked;
             comboBoxSourceLayer.Enabled = !isChecked;
@@ -825,13 +825,13 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
                 case TabPages.Assignment:
                     // For direct assignment no source attribute is needed, but a source layer
                     // still is.
-                    if (comboBoxSourceLayer.Text == "" || (comboBoxSourceAttribute.Text == "" && !radioButtonAssingDirecly.Checked))
+                    if (comboBoxSourceLayer.Text == "" || (comboBoxSourceAttribute.Text == "" && !radioButtonAssignDirectly.Checked))
                     {
                         return false;
                     }
                     // A direct value is allowed only for a target attribute the presenter reports
                     // as holding a value. Text that is not a number always fails.
-                    if (radioButtonAssingDirecly.Checked && (!double.TryParse(textBoxAssignedValue.Text, NumberStyles.Float, ci, out _) || !_presenter.IsValue(ToolUtil.GetLayerTableName(comboBoxTargetLayer.Text), comboBoxTargetAttribute.Text)))
+                    if (radioButtonAssignDirectly.Checked && (!double.TryParse(textBoxAssignedValue.Text, NumberStyles.Float, ci, out _) || !_presenter.IsValue(ToolUtil.GetLayerTableName(comboBoxTargetLayer.Text), comboBoxTargetAttribute.Text)))
                     {
                         return false;
                     }

@@ -53,7 +53,7 @@ namespace InterpolationToolUI.Tests
       {
          using (ToolWindow tool = new ToolWindow())
          {
-            tool.Check("radioButtonAssingDirecly");
+            tool.Check("radioButtonAssignDirectly");
             tool.Type("textBoxAssignedValue", "");
             tool.Choose("radioButtonAssignNearest", "msm_Catchment", "ImpArea", "msm_Node", "InvertLevel");
             tool.Check("checkBoxOnlyNull", false);
@@ -117,7 +117,7 @@ namespace InterpolationToolUI.Tests
       {
          using (ToolWindow tool = new ToolWindow())
          {
-            tool.Choose("radioButtonAssingDirecly", "msm_Catchment", "ImpArea", null, null);
+            tool.Choose("radioButtonAssignDirectly", "msm_Catchment", "ImpArea", null, null);
             tool.Check("checkBoxOnlyNull", false);
             tool.Type("textBoxAssignedValue", "55");
             tool.Run();

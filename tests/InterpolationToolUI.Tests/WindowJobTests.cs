@@ -48,9 +48,9 @@ namespace InterpolationToolUI.Tests
             Assert.Equal(Color.Red, tool.Page(0).Appearance.Header.ForeColor);
             tool.Select("comboBoxTargetAttribute", "Diameter");
             Assert.Equal(TabControlDX.TabPageState.Normal, tool.Find<TabControlDX>("tabControlDX2").GetTabPageState(tool.Page(0)));
-            Assert.True(tool.Find<RadioButton>("radioButtonAssingDirecly").Enabled);
+            Assert.True(tool.Find<RadioButton>("radioButtonAssignDirectly").Enabled);
             tool.Select("comboBoxTargetAttribute", "MUID");
-            Assert.False(tool.Find<RadioButton>("radioButtonAssingDirecly").Enabled);
+            Assert.False(tool.Find<RadioButton>("radioButtonAssignDirectly").Enabled);
          }
       }
 
@@ -91,7 +91,7 @@ namespace InterpolationToolUI.Tests
             Assert.False(tool.Find<RadioButton>("radioButton16").Enabled);
             Assert.Equal(TabControlDX.TabPageState.Normal, tabs.GetTabPageState(tool.Page(2)));
 
-            tool.Check("radioButtonAssingDirecly");
+            tool.Check("radioButtonAssignDirectly");
             Assert.Equal(networkLayers, tool.Items("comboBoxSourceLayer"));
             Assert.True(tool.Find<TextBox>("textBoxAssignedValue").Enabled);
             Assert.False(tool.Find<ComboBox>("comboBoxSourceLayer").Enabled);
@@ -142,7 +142,7 @@ namespace InterpolationToolUI.Tests
             tool.Type("textBoxMaxNoFeature", "12");
             AssertRunnable(tool);
 
-            tool.Check("radioButtonAssingDirecly");
+            tool.Check("radioButtonAssignDirectly");
             tool.Type("textBoxAssignedValue", "");
             AssertBlocked(tool, 1);
             tool.Type("textBoxAssignedValue", "abc");
