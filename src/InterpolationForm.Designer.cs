@@ -194,7 +194,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             this.btnPreview.Text = "Preview";
             this.btnPreview.UseVisualStyleBackColor = true;
             this.btnPreview.Visible = false;
-            this.btnPreview.Click += new System.EventHandler(this.btnPreview_Click_1);
+            this.btnPreview.Click += new System.EventHandler(this.btnPreview_Click);
             // 
             // btnRun
             // 
@@ -572,7 +572,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             this.comboBox2.Name = "comboBox2";
             this.comboBox2.Size = new System.Drawing.Size(272, 21);
             this.comboBox2.TabIndex = 76;
-            this.comboBox2.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
+            this.comboBox2.SelectedIndexChanged += new System.EventHandler(this.comboBoxTargetAttribute_SelectedIndexChanged);
             // 
             // comboBox3
             // 
@@ -672,7 +672,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             this.comboBoxTargetAttribute.Name = "comboBoxTargetAttribute";
             this.comboBoxTargetAttribute.Size = new System.Drawing.Size(272, 21);
             this.comboBoxTargetAttribute.TabIndex = 76;
-            this.comboBoxTargetAttribute.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
+            this.comboBoxTargetAttribute.SelectedIndexChanged += new System.EventHandler(this.comboBoxTargetAttribute_SelectedIndexChanged);
             // 
             // comboBoxTargetLayer
             // 
@@ -738,7 +738,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             this.radioButtonAssignDirectly.TabIndex = 92;
             this.radioButtonAssignDirectly.Text = "Directly assign a value or NULL";
             this.radioButtonAssignDirectly.UseVisualStyleBackColor = true;
-            this.radioButtonAssignDirectly.CheckedChanged += new System.EventHandler(this.radioButton11_CheckedChanged);
+            this.radioButtonAssignDirectly.CheckedChanged += new System.EventHandler(this.radioButtonAssignDirectly_CheckedChanged);
             // 
             // radioButtonIntNeighbours
             // 
@@ -817,7 +817,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             this.comboBoxSourceLayer.Name = "comboBoxSourceLayer";
             this.comboBoxSourceLayer.Size = new System.Drawing.Size(254, 21);
             this.comboBoxSourceLayer.TabIndex = 84;
-            this.comboBoxSourceLayer.SelectedIndexChanged += new System.EventHandler(this.comboBoxSourceMapLayer_SelectedIndexChanged);
+            this.comboBoxSourceLayer.SelectedIndexChanged += new System.EventHandler(this.comboBoxSourceLayer_SelectedIndexChanged);
             // 
             // xtraTabPage3
             // 

@@ -138,7 +138,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
                 progressBar.Value = 0;
                 // Convert.ToInt32 throws if the sender is not convertible to an integer, so
                 // publishers of "Processing start" must pass the count as the sender.
-                progressBar.Maximum = Convert.ToInt32(sender); ;
+                progressBar.Maximum = Convert.ToInt32(sender);
                 progressBar.Visible = true;
             }
             else if (e.Msg == "Processing finished")
@@ -154,7 +154,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
 
         #endregion
 
-        #region EvensHandler
+        #region EventHandlers
 
         private void InterpolationForm_Load(object sender, EventArgs e)
         {
@@ -190,7 +190,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             labelSummary.Text =_param.nProcessedFeatures.ToString() + Properties.Resources.InterpolationForm_features_have_been_updated;
         }
 
-        private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxTargetAttribute_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Both the target and the assignment pages depend on the target attribute, so both are
             // revalidated.
@@ -265,7 +265,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             UpdateExecutionButtons((int)TabPages.TargetSelection);
         }
 
-        private void comboBoxSourceMapLayer_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxSourceLayer_SelectedIndexChanged(object sender, EventArgs e)
         {
             
                 // In raster mode the source attribute list holds only the fixed "Pixel Value"
@@ -607,7 +607,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             ParameterUtil.saveUserConfig(_param, configFile);
         }
 
-        private void btnPreview_Click_1(object sender, EventArgs e)
+        private void btnPreview_Click(object sender, EventArgs e)
         {
             SaveAllParams();
             tabControlDX2.SelectedTabPage = tabControlDX2.TabPages[(int)TabPages.Report];
@@ -628,7 +628,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             }
         }
 
-        private void radioButton11_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonAssignDirectly_CheckedChanged(object sender, EventArgs e)
         {
             UpdateLayersList();
             // A direct value needs no source, so the source combos are disabled and the value box

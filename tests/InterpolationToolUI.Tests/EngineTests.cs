@@ -57,7 +57,7 @@ namespace InterpolationToolUI.Tests
             tool.Type("textBoxAssignedValue", "");
             tool.Choose("radioButtonAssignNearest", "msm_Catchment", "ImpArea", "msm_Node", "InvertLevel");
             tool.Check("checkBoxOnlyNull", false);
-            typeof(InterpolationForm).GetMethod("btnPreview_Click_1", BindingFlags.NonPublic | BindingFlags.Instance)
+            typeof(InterpolationForm).GetMethod("btnPreview_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                                      .Invoke(tool.View, new object[] { null, EventArgs.Empty });
             AssertUpdated(tool, 3);
             Assert.Equal(DBNull.Value, Value(tool, "msm_Catchment", "C1", "ImpArea"));
