@@ -94,15 +94,15 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             this.xtraTabPage3 = new DevExpress.XtraTab.XtraTabPage();
             this.numericUpDownMaxNo = new System.Windows.Forms.NumericUpDown();
             this.labelMinValue = new System.Windows.Forms.Label();
-            this.radioButton16 = new System.Windows.Forms.RadioButton();
+            this.radioButtonMaxValueNeighbours = new System.Windows.Forms.RadioButton();
             this.radioButtonMinValueNeighbours = new System.Windows.Forms.RadioButton();
-            this.radioButton18 = new System.Windows.Forms.RadioButton();
-            this.radioButton19 = new System.Windows.Forms.RadioButton();
-            this.radioButton20 = new System.Windows.Forms.RadioButton();
-            this.radioButton21 = new System.Windows.Forms.RadioButton();
-            this.radioButton22 = new System.Windows.Forms.RadioButton();
-            this.radioButton23 = new System.Windows.Forms.RadioButton();
-            this.radioButton24 = new System.Windows.Forms.RadioButton();
+            this.radioButtonMinValueDownstream = new System.Windows.Forms.RadioButton();
+            this.radioButtonMinValueUpstream = new System.Windows.Forms.RadioButton();
+            this.radioButtonMaxValueDownstream = new System.Windows.Forms.RadioButton();
+            this.radioButtonMaxValueUpstream = new System.Windows.Forms.RadioButton();
+            this.radioButtonDownstreamElement = new System.Windows.Forms.RadioButton();
+            this.radioButtonUpstreamElement = new System.Windows.Forms.RadioButton();
+            this.radioButtonClosestNode = new System.Windows.Forms.RadioButton();
             this.xtraTabPage4 = new DevExpress.XtraTab.XtraTabPage();
             this.label15 = new System.Windows.Forms.Label();
             this.label12 = new System.Windows.Forms.Label();
@@ -827,15 +827,15 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             this.xtraTabPage3.Appearance.HeaderActive.Options.UseForeColor = true;
             this.xtraTabPage3.Controls.Add(this.numericUpDownMaxNo);
             this.xtraTabPage3.Controls.Add(this.labelMinValue);
-            this.xtraTabPage3.Controls.Add(this.radioButton16);
+            this.xtraTabPage3.Controls.Add(this.radioButtonMaxValueNeighbours);
             this.xtraTabPage3.Controls.Add(this.radioButtonMinValueNeighbours);
-            this.xtraTabPage3.Controls.Add(this.radioButton18);
-            this.xtraTabPage3.Controls.Add(this.radioButton19);
-            this.xtraTabPage3.Controls.Add(this.radioButton20);
-            this.xtraTabPage3.Controls.Add(this.radioButton21);
-            this.xtraTabPage3.Controls.Add(this.radioButton22);
-            this.xtraTabPage3.Controls.Add(this.radioButton23);
-            this.xtraTabPage3.Controls.Add(this.radioButton24);
+            this.xtraTabPage3.Controls.Add(this.radioButtonMinValueDownstream);
+            this.xtraTabPage3.Controls.Add(this.radioButtonMinValueUpstream);
+            this.xtraTabPage3.Controls.Add(this.radioButtonMaxValueDownstream);
+            this.xtraTabPage3.Controls.Add(this.radioButtonMaxValueUpstream);
+            this.xtraTabPage3.Controls.Add(this.radioButtonDownstreamElement);
+            this.xtraTabPage3.Controls.Add(this.radioButtonUpstreamElement);
+            this.xtraTabPage3.Controls.Add(this.radioButtonClosestNode);
             this.xtraTabPage3.Name = "xtraTabPage3";
             this.xtraTabPage3.ShowCloseButton = DevExpress.Utils.DefaultBoolean.True;
             this.xtraTabPage3.Size = new System.Drawing.Size(522, 309);
@@ -869,16 +869,16 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             this.labelMinValue.TabIndex = 103;
             this.labelMinValue.Text = "Max. number of hops:";
             // 
-            // radioButton16
+            // radioButtonMaxValueNeighbours
             // 
-            this.radioButton16.AutoSize = true;
-            this.radioButton16.Location = new System.Drawing.Point(76, 228);
-            this.radioButton16.Name = "radioButton16";
-            this.radioButton16.Size = new System.Drawing.Size(147, 17);
-            this.radioButton16.TabIndex = 102;
-            this.radioButton16.TabStop = true;
-            this.radioButton16.Text = "Max. value of neighbours";
-            this.radioButton16.UseVisualStyleBackColor = true;
+            this.radioButtonMaxValueNeighbours.AutoSize = true;
+            this.radioButtonMaxValueNeighbours.Location = new System.Drawing.Point(76, 228);
+            this.radioButtonMaxValueNeighbours.Name = "radioButtonMaxValueNeighbours";
+            this.radioButtonMaxValueNeighbours.Size = new System.Drawing.Size(147, 17);
+            this.radioButtonMaxValueNeighbours.TabIndex = 102;
+            this.radioButtonMaxValueNeighbours.TabStop = true;
+            this.radioButtonMaxValueNeighbours.Text = "Max. value of neighbours";
+            this.radioButtonMaxValueNeighbours.UseVisualStyleBackColor = true;
             // 
             // radioButtonMinValueNeighbours
             // 
@@ -892,72 +892,72 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             this.radioButtonMinValueNeighbours.UseVisualStyleBackColor = true;
             this.radioButtonMinValueNeighbours.CheckedChanged += new System.EventHandler(this.radioButtonMinValueNeighbours_CheckedChanged);
             // 
-            // radioButton18
+            // radioButtonMinValueDownstream
             // 
-            this.radioButton18.Location = new System.Drawing.Point(76, 197);
-            this.radioButton18.Name = "radioButton18";
-            this.radioButton18.Size = new System.Drawing.Size(231, 17);
-            this.radioButton18.TabIndex = 100;
-            this.radioButton18.Text = "Downstream Neighbour min. value";
+            this.radioButtonMinValueDownstream.Location = new System.Drawing.Point(76, 197);
+            this.radioButtonMinValueDownstream.Name = "radioButtonMinValueDownstream";
+            this.radioButtonMinValueDownstream.Size = new System.Drawing.Size(231, 17);
+            this.radioButtonMinValueDownstream.TabIndex = 100;
+            this.radioButtonMinValueDownstream.Text = "Downstream Neighbour min. value";
             // 
-            // radioButton19
+            // radioButtonMinValueUpstream
             // 
-            this.radioButton19.AutoSize = true;
-            this.radioButton19.Location = new System.Drawing.Point(76, 135);
-            this.radioButton19.Name = "radioButton19";
-            this.radioButton19.Size = new System.Drawing.Size(175, 17);
-            this.radioButton19.TabIndex = 99;
-            this.radioButton19.TabStop = true;
-            this.radioButton19.Text = "Upstream Neighbour min. value";
-            this.radioButton19.UseVisualStyleBackColor = true;
+            this.radioButtonMinValueUpstream.AutoSize = true;
+            this.radioButtonMinValueUpstream.Location = new System.Drawing.Point(76, 135);
+            this.radioButtonMinValueUpstream.Name = "radioButtonMinValueUpstream";
+            this.radioButtonMinValueUpstream.Size = new System.Drawing.Size(175, 17);
+            this.radioButtonMinValueUpstream.TabIndex = 99;
+            this.radioButtonMinValueUpstream.TabStop = true;
+            this.radioButtonMinValueUpstream.Text = "Upstream Neighbour min. value";
+            this.radioButtonMinValueUpstream.UseVisualStyleBackColor = true;
             // 
-            // radioButton20
+            // radioButtonMaxValueDownstream
             // 
-            this.radioButton20.AutoSize = true;
-            this.radioButton20.Location = new System.Drawing.Point(76, 166);
-            this.radioButton20.Name = "radioButton20";
-            this.radioButton20.Size = new System.Drawing.Size(193, 17);
-            this.radioButton20.TabIndex = 98;
-            this.radioButton20.TabStop = true;
-            this.radioButton20.Text = "Downstream Neighbour max. value";
-            this.radioButton20.UseVisualStyleBackColor = true;
+            this.radioButtonMaxValueDownstream.AutoSize = true;
+            this.radioButtonMaxValueDownstream.Location = new System.Drawing.Point(76, 166);
+            this.radioButtonMaxValueDownstream.Name = "radioButtonMaxValueDownstream";
+            this.radioButtonMaxValueDownstream.Size = new System.Drawing.Size(193, 17);
+            this.radioButtonMaxValueDownstream.TabIndex = 98;
+            this.radioButtonMaxValueDownstream.TabStop = true;
+            this.radioButtonMaxValueDownstream.Text = "Downstream Neighbour max. value";
+            this.radioButtonMaxValueDownstream.UseVisualStyleBackColor = true;
             // 
-            // radioButton21
+            // radioButtonMaxValueUpstream
             // 
-            this.radioButton21.Location = new System.Drawing.Point(76, 104);
-            this.radioButton21.Name = "radioButton21";
-            this.radioButton21.Size = new System.Drawing.Size(231, 17);
-            this.radioButton21.TabIndex = 97;
-            this.radioButton21.Text = "Upstream Neighbour max. value";
+            this.radioButtonMaxValueUpstream.Location = new System.Drawing.Point(76, 104);
+            this.radioButtonMaxValueUpstream.Name = "radioButtonMaxValueUpstream";
+            this.radioButtonMaxValueUpstream.Size = new System.Drawing.Size(231, 17);
+            this.radioButtonMaxValueUpstream.TabIndex = 97;
+            this.radioButtonMaxValueUpstream.Text = "Upstream Neighbour max. value";
             // 
-            // radioButton22
+            // radioButtonDownstreamElement
             // 
-            this.radioButton22.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.radioButton22.Location = new System.Drawing.Point(76, 73);
-            this.radioButton22.Name = "radioButton22";
-            this.radioButton22.Size = new System.Drawing.Size(289, 17);
-            this.radioButton22.TabIndex = 96;
-            this.radioButton22.Text = "Downstream element";
+            this.radioButtonDownstreamElement.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.radioButtonDownstreamElement.Location = new System.Drawing.Point(76, 73);
+            this.radioButtonDownstreamElement.Name = "radioButtonDownstreamElement";
+            this.radioButtonDownstreamElement.Size = new System.Drawing.Size(289, 17);
+            this.radioButtonDownstreamElement.TabIndex = 96;
+            this.radioButtonDownstreamElement.Text = "Downstream element";
             // 
-            // radioButton23
+            // radioButtonUpstreamElement
             // 
-            this.radioButton23.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.radioButton23.Location = new System.Drawing.Point(76, 42);
-            this.radioButton23.Name = "radioButton23";
-            this.radioButton23.Size = new System.Drawing.Size(360, 17);
-            this.radioButton23.TabIndex = 95;
-            this.radioButton23.Text = "Upstream element";
+            this.radioButtonUpstreamElement.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.radioButtonUpstreamElement.Location = new System.Drawing.Point(76, 42);
+            this.radioButtonUpstreamElement.Name = "radioButtonUpstreamElement";
+            this.radioButtonUpstreamElement.Size = new System.Drawing.Size(360, 17);
+            this.radioButtonUpstreamElement.TabIndex = 95;
+            this.radioButtonUpstreamElement.Text = "Upstream element";
             // 
-            // radioButton24
+            // radioButtonClosestNode
             // 
-            this.radioButton24.Checked = true;
-            this.radioButton24.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.radioButton24.Location = new System.Drawing.Point(76, 12);
-            this.radioButton24.Name = "radioButton24";
-            this.radioButton24.Size = new System.Drawing.Size(352, 18);
-            this.radioButton24.TabIndex = 94;
-            this.radioButton24.TabStop = true;
-            this.radioButton24.Text = "Closest node";
+            this.radioButtonClosestNode.Checked = true;
+            this.radioButtonClosestNode.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.radioButtonClosestNode.Location = new System.Drawing.Point(76, 12);
+            this.radioButtonClosestNode.Name = "radioButtonClosestNode";
+            this.radioButtonClosestNode.Size = new System.Drawing.Size(352, 18);
+            this.radioButtonClosestNode.TabIndex = 94;
+            this.radioButtonClosestNode.TabStop = true;
+            this.radioButtonClosestNode.Text = "Closest node";
             // 
             // xtraTabPage4
             // 
@@ -1273,15 +1273,15 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
         private DevExpress.XtraTab.XtraTabPage xtraTabPage3;
         private System.Windows.Forms.NumericUpDown numericUpDownMaxNo;
         private System.Windows.Forms.Label labelMinValue;
-        private System.Windows.Forms.RadioButton radioButton16;
+        private System.Windows.Forms.RadioButton radioButtonMaxValueNeighbours;
         private System.Windows.Forms.RadioButton radioButtonMinValueNeighbours;
-        private System.Windows.Forms.RadioButton radioButton18;
-        private System.Windows.Forms.RadioButton radioButton19;
-        private System.Windows.Forms.RadioButton radioButton20;
-        private System.Windows.Forms.RadioButton radioButton21;
-        private System.Windows.Forms.RadioButton radioButton22;
-        private System.Windows.Forms.RadioButton radioButton23;
-        private System.Windows.Forms.RadioButton radioButton24;
+        private System.Windows.Forms.RadioButton radioButtonMinValueDownstream;
+        private System.Windows.Forms.RadioButton radioButtonMinValueUpstream;
+        private System.Windows.Forms.RadioButton radioButtonMaxValueDownstream;
+        private System.Windows.Forms.RadioButton radioButtonMaxValueUpstream;
+        private System.Windows.Forms.RadioButton radioButtonDownstreamElement;
+        private System.Windows.Forms.RadioButton radioButtonUpstreamElement;
+        private System.Windows.Forms.RadioButton radioButtonClosestNode;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage4;
         private System.Windows.Forms.TextBox textBoxMissingValue;
         private System.Windows.Forms.Label label13;

@@ -84,15 +84,15 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             label11.Text = Properties.Resources.InterpolationForm_Source_map_layer;
             xtraTabPage3.Text = Properties.Resources.InterpolationForm_Assignment_options;
             labelMinValue.Text = Properties.Resources.InterpolationForm_Max__number_of_hops;
-            radioButton16.Text = Properties.Resources.InterpolationForm_Max_value_of_neighbours;
+            radioButtonMaxValueNeighbours.Text = Properties.Resources.InterpolationForm_Max_value_of_neighbours;
             radioButtonMinValueNeighbours.Text = Properties.Resources.InterpolationForm_Min_value_of_neighbours;
-            radioButton18.Text = Properties.Resources.InterpolationForm_Downstream_Neighbour_min_value;
-            radioButton19.Text = Properties.Resources.InterpolationForm_Upstream_Neighbour_min_value;
-            radioButton20.Text = Properties.Resources.InterpolationForm_Downstream_Neighbour_max_value;
-            radioButton21.Text = Properties.Resources.InterpolationForm_Upstream_Neighbour_max_value;
-            radioButton22.Text = Properties.Resources.InterpolationForm_Downstream_element;
-            radioButton23.Text = Properties.Resources.InterpolationForm_Upstream_element;
-            radioButton24.Text = Properties.Resources.InterpolationForm_Closest_node;
+            radioButtonMinValueDownstream.Text = Properties.Resources.InterpolationForm_Downstream_Neighbour_min_value;
+            radioButtonMinValueUpstream.Text = Properties.Resources.InterpolationForm_Upstream_Neighbour_min_value;
+            radioButtonMaxValueDownstream.Text = Properties.Resources.InterpolationForm_Downstream_Neighbour_max_value;
+            radioButtonMaxValueUpstream.Text = Properties.Resources.InterpolationForm_Upstream_Neighbour_max_value;
+            radioButtonDownstreamElement.Text = Properties.Resources.InterpolationForm_Downstream_element;
+            radioButtonUpstreamElement.Text = Properties.Resources.InterpolationForm_Upstream_element;
+            radioButtonClosestNode.Text = Properties.Resources.InterpolationForm_Closest_node;
             xtraTabPage4.Text = Properties.Resources.InterpolationForm_Overall_assignment;
             label15.Text = Properties.Resources.InterpolationForm_Max_no_of_features;
             label12.Text = Properties.Resources.InterpolationForm_Max_radius;
@@ -379,33 +379,32 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
                 textBoxAssignedValue.Text = _param.dFixedValue.ToString();
                 textBoxMaxNoFeature.Text = _param.iMaxFeatureSkip.ToString();
                 textBoxMaxRadius.Text = _param.dSearhRadius.ToString();
-                // This table must mirror the assignment-option block in SetScope. The order is not
-                // the on-screen order: radioButton19 is 4 and radioButton20 is 5.
+                // This table must mirror the assignment-option block in SetScope.
                 switch (_param.assigmentOption)
                 {
                     case 0:
-                        radioButton24.Checked = true;
+                        radioButtonClosestNode.Checked = true;
                         break;
                     case 1:
-                        radioButton23.Checked = true;
+                        radioButtonUpstreamElement.Checked = true;
                         break;
                     case 2:
-                        radioButton22.Checked = true;
+                        radioButtonDownstreamElement.Checked = true;
                         break;
                     case 3:
-                        radioButton21.Checked = true;
+                        radioButtonMaxValueUpstream.Checked = true;
                         break;
                     case 4:
-                        radioButton19.Checked = true;
+                        radioButtonMinValueUpstream.Checked = true;
                         break;
                     case 5:
-                        radioButton20.Checked = true;
+                        radioButtonMaxValueDownstream.Checked = true;
                         break;
                     case 6:
-                        radioButton18.Checked = true;
+                        radioButtonMinValueDownstream.Checked = true;
                         break;
                     case 7:
-                        radioButton16.Checked = true;
+                        radioButtonMaxValueNeighbours.Checked = true;
                         break;
                     case 8:
                         radioButtonMinValueNeighbours.Checked = true;
@@ -535,14 +534,14 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
 
             // Separate ifs, not else-if: since only one radio button in the group is checked,
             // exactly one line applies. If none is checked, the previous option is kept.
-            if (radioButton24.Checked) _param.assigmentOption = 0;
-            if (radioButton23.Checked) _param.assigmentOption = 1;
-            if (radioButton22.Checked) _param.assigmentOption = 2;
-            if (radioButton21.Checked) _param.assigmentOption = 3;
-            if (radioButton19.Checked) _param.assigmentOption = 4;
-            if (radioButton20.Checked) _param.assigmentOption = 5;
-            if (radioButton18.Checked) _param.assigmentOption = 6;
-            if (radioButton16.Checked) _param.assigmentOption = 7;
+            if (radioButtonClosestNode.Checked) _param.assigmentOption = 0;
+            if (radioButtonUpstreamElement.Checked) _param.assigmentOption = 1;
+            if (radioButtonDownstreamElement.Checked) _param.assigmentOption = 2;
+            if (radioButtonMaxValueUpstream.Checked) _param.assigmentOption = 3;
+            if (radioButtonMinValueUpstream.Checked) _param.assigmentOption = 4;
+            if (radioButtonMaxValueDownstream.Checked) _param.assigmentOption = 5;
+            if (radioButtonMinValueDownstream.Checked) _param.assigmentOption = 6;
+            if (radioButtonMaxValueNeighbours.Checked) _param.assigmentOption = 7;
             if (radioButtonMinValueNeighbours.Checked) _param.assigmentOption = 8;
 
             #endregion
@@ -797,14 +796,14 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
         /// </summary>
         private void radioButtonIntNeighbours_CheckedChanged(object sender, EventArgs e)
         {
-            radioButton16.Enabled = radioButtonIntNeighbours.Checked;
-            radioButton18.Enabled = radioButtonIntNeighbours.Checked;
-            radioButton19.Enabled = radioButtonIntNeighbours.Checked;
-            radioButton20.Enabled = radioButtonIntNeighbours.Checked;
-            radioButton21.Enabled = radioButtonIntNeighbours.Checked;
-            radioButton22.Enabled = radioButtonIntNeighbours.Checked;
-            radioButton23.Enabled = radioButtonIntNeighbours.Checked;
-            radioButton24.Enabled = radioButtonIntNeighbours.Checked;
+            radioButtonMaxValueNeighbours.Enabled = radioButtonIntNeighbours.Checked;
+            radioButtonMinValueDownstream.Enabled = radioButtonIntNeighbours.Checked;
+            radioButtonMinValueUpstream.Enabled = radioButtonIntNeighbours.Checked;
+            radioButtonMaxValueDownstream.Enabled = radioButtonIntNeighbours.Checked;
+            radioButtonMaxValueUpstream.Enabled = radioButtonIntNeighbours.Checked;
+            radioButtonDownstreamElement.Enabled = radioButtonIntNeighbours.Checked;
+            radioButtonUpstreamElement.Enabled = radioButtonIntNeighbours.Checked;
+            radioButtonClosestNode.Enabled = radioButtonIntNeighbours.Checked;
             radioButtonMinValueNeighbours.Enabled = radioButtonIntNeighbours.Checked;
             textBoxMaxRadius.Enabled = radioButtonBetweenFeatures.Checked || radioButtonAssignNearest.Checked || radioButtonIntNeighbours.Checked;
 

@@ -88,7 +88,7 @@ namespace InterpolationToolUI.Tests
          using (ToolWindow tool = new ToolWindow())
          {
             tool.Choose("radioButtonIntNeighbours", "msm_Node", "InvertLevel", "msm_Node", "InvertLevel");
-            tool.Check("radioButton16");
+            tool.Check("radioButtonMaxValueNeighbours");
             tool.Run();
             Assert.Equal(10.0, Value(tool, "msm_Node", "N1", "InvertLevel"));
             Assert.Equal(8.0, Value(tool, "msm_Node", "N3", "InvertLevel"));

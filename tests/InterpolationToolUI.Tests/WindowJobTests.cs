@@ -81,14 +81,14 @@ namespace InterpolationToolUI.Tests
             Assert.Equal(networkLayers, tool.Items("comboBoxSourceLayer"));
             Assert.True(tool.Find<TextBox>("textBoxMaxRadius").Enabled);
             Assert.Equal(TabControlDX.TabPageState.Normal, tabs.GetTabPageState(tool.Page(2)));
-            Assert.True(tool.Find<RadioButton>("radioButton16").Enabled);
+            Assert.True(tool.Find<RadioButton>("radioButtonMaxValueNeighbours").Enabled);
             Assert.False(tool.Find<NumericUpDown>("numericUpDownMaxNo").Enabled);
             tool.Select("comboBoxSourceLayer", "msm_Link");
             Assert.Equal(LinkColumns, tool.Items("comboBoxSourceAttribute"));
 
             tool.Check("radioButtonIntAlongPath");
             Assert.True(tool.Find<NumericUpDown>("numericUpDownMaxNo").Enabled);
-            Assert.False(tool.Find<RadioButton>("radioButton16").Enabled);
+            Assert.False(tool.Find<RadioButton>("radioButtonMaxValueNeighbours").Enabled);
             Assert.Equal(TabControlDX.TabPageState.Normal, tabs.GetTabPageState(tool.Page(2)));
 
             tool.Check("radioButtonAssignDirectly");
@@ -202,7 +202,7 @@ namespace InterpolationToolUI.Tests
             tool.Run();
             tool.Choose("radioButtonAssignRaster", "msm_Link", "Diameter", ToolWindow.Raster, "Pixel Value");
             tool.Find<NumericUpDown>("numericUpDownMaxNo").Value = 5;
-            tool.Check("radioButton20");
+            tool.Check("radioButtonMaxValueDownstream");
             tool.Type("textBoxMaxRadius", "250");
             tool.Check("checkBoxOnlySelected");
             tool.Check("checkBoxMissingValue");
@@ -222,7 +222,7 @@ namespace InterpolationToolUI.Tests
             Assert.Equal(ToolWindow.Raster, tool.Find<ComboBox>("comboBoxSourceLayer").Text);
             Assert.Equal("Pixel Value", tool.Find<ComboBox>("comboBoxSourceAttribute").Text);
             Assert.Equal(5, tool.Find<NumericUpDown>("numericUpDownMaxNo").Value);
-            Assert.True(tool.Find<RadioButton>("radioButton20").Checked);
+            Assert.True(tool.Find<RadioButton>("radioButtonMaxValueDownstream").Checked);
             Assert.Equal("250", tool.Find<TextBox>("textBoxMaxRadius").Text);
             Assert.True(tool.Find<CheckBox>("checkBoxOnlySelected").Checked);
             Assert.True(tool.Find<CheckBox>("checkBoxMissingValue").Checked);
