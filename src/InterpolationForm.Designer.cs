@@ -93,7 +93,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             this.comboBoxSourceLayer = new System.Windows.Forms.ComboBox();
             this.xtraTabPage3 = new DevExpress.XtraTab.XtraTabPage();
             this.numericUpDownMaxNo = new System.Windows.Forms.NumericUpDown();
-            this.labelMinValue = new System.Windows.Forms.Label();
+            this.labelMaxNumberOfHops = new System.Windows.Forms.Label();
             this.radioButtonMaxValueNeighbours = new System.Windows.Forms.RadioButton();
             this.radioButtonMinValueNeighbours = new System.Windows.Forms.RadioButton();
             this.radioButtonMinValueDownstream = new System.Windows.Forms.RadioButton();
@@ -826,7 +826,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             this.xtraTabPage3.Appearance.HeaderActive.ForeColor = System.Drawing.Color.Green;
             this.xtraTabPage3.Appearance.HeaderActive.Options.UseForeColor = true;
             this.xtraTabPage3.Controls.Add(this.numericUpDownMaxNo);
-            this.xtraTabPage3.Controls.Add(this.labelMinValue);
+            this.xtraTabPage3.Controls.Add(this.labelMaxNumberOfHops);
             this.xtraTabPage3.Controls.Add(this.radioButtonMaxValueNeighbours);
             this.xtraTabPage3.Controls.Add(this.radioButtonMinValueNeighbours);
             this.xtraTabPage3.Controls.Add(this.radioButtonMinValueDownstream);
@@ -860,14 +860,14 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             0,
             0});
             // 
-            // labelMinValue
+            // labelMaxNumberOfHops
             // 
-            this.labelMinValue.Enabled = false;
-            this.labelMinValue.Location = new System.Drawing.Point(291, 262);
-            this.labelMinValue.Name = "labelMinValue";
-            this.labelMinValue.Size = new System.Drawing.Size(120, 17);
-            this.labelMinValue.TabIndex = 103;
-            this.labelMinValue.Text = "Max. number of hops:";
+            this.labelMaxNumberOfHops.Enabled = false;
+            this.labelMaxNumberOfHops.Location = new System.Drawing.Point(291, 262);
+            this.labelMaxNumberOfHops.Name = "labelMaxNumberOfHops";
+            this.labelMaxNumberOfHops.Size = new System.Drawing.Size(120, 17);
+            this.labelMaxNumberOfHops.TabIndex = 103;
+            this.labelMaxNumberOfHops.Text = "Max. number of hops:";
             // 
             // radioButtonMaxValueNeighbours
             // 
@@ -1272,7 +1272,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
         private System.Windows.Forms.ComboBox comboBoxSourceLayer;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage3;
         private System.Windows.Forms.NumericUpDown numericUpDownMaxNo;
-        private System.Windows.Forms.Label labelMinValue;
+        private System.Windows.Forms.Label labelMaxNumberOfHops;
         private System.Windows.Forms.RadioButton radioButtonMaxValueNeighbours;
         private System.Windows.Forms.RadioButton radioButtonMinValueNeighbours;
         private System.Windows.Forms.RadioButton radioButtonMinValueDownstream;

@@ -83,7 +83,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             label10.Text = Properties.Resources.InterpolationForm_Source_attribute;
             label11.Text = Properties.Resources.InterpolationForm_Source_map_layer;
             xtraTabPage3.Text = Properties.Resources.InterpolationForm_Assignment_options;
-            labelMinValue.Text = Properties.Resources.InterpolationForm_Max__number_of_hops;
+            labelMaxNumberOfHops.Text = Properties.Resources.InterpolationForm_Max__number_of_hops;
             radioButtonMaxValueNeighbours.Text = Properties.Resources.InterpolationForm_Max_value_of_neighbours;
             radioButtonMinValueNeighbours.Text = Properties.Resources.InterpolationForm_Min_value_of_neighbours;
             radioButtonMinValueDownstream.Text = Properties.Resources.InterpolationForm_Downstream_Neighbour_min_value;
@@ -906,7 +906,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
         {
             // The hop count is used only for interpolation along a path.
             numericUpDownMaxNo.Enabled = radioButtonIntAlongPath.Checked;
-            labelMinValue.Enabled = radioButtonIntAlongPath.Checked;
+            labelMaxNumberOfHops.Enabled = radioButtonIntAlongPath.Checked;
             UpdateLayersList();
         }
 
