@@ -91,7 +91,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             this.label11 = new System.Windows.Forms.Label();
             this.comboBoxSourceAttribute = new System.Windows.Forms.ComboBox();
             this.comboBoxSourceLayer = new System.Windows.Forms.ComboBox();
-            this.xtraTabPage3 = new DevExpress.XtraTab.XtraTabPage();
+            this.xtraTabPageAssignmentOptions = new DevExpress.XtraTab.XtraTabPage();
             this.numericUpDownMaxNo = new System.Windows.Forms.NumericUpDown();
             this.labelMaxNumberOfHops = new System.Windows.Forms.Label();
             this.radioButtonMaxValueNeighbours = new System.Windows.Forms.RadioButton();
@@ -134,7 +134,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             this.tabControlDX2.SuspendLayout();
             this.xtraTabPageTarget.SuspendLayout();
             this.xtraTabPageAssignment.SuspendLayout();
-            this.xtraTabPage3.SuspendLayout();
+            this.xtraTabPageAssignmentOptions.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownMaxNo)).BeginInit();
             this.xtraTabPage4.SuspendLayout();
             this.xtraTabPage5.SuspendLayout();
@@ -628,7 +628,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             this.tabControlDX2.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
             this.xtraTabPageTarget,
             this.xtraTabPageAssignment,
-            this.xtraTabPage3,
+            this.xtraTabPageAssignmentOptions,
             this.xtraTabPage4,
             this.xtraTabPage5});
             this.tabControlDX2.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.tabControlDX2_SelectedPageChanged);
@@ -819,28 +819,28 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             this.comboBoxSourceLayer.TabIndex = 84;
             this.comboBoxSourceLayer.SelectedIndexChanged += new System.EventHandler(this.comboBoxSourceLayer_SelectedIndexChanged);
             // 
-            // xtraTabPage3
+            // xtraTabPageAssignmentOptions
             // 
-            this.xtraTabPage3.Appearance.Header.ForeColor = System.Drawing.Color.Green;
-            this.xtraTabPage3.Appearance.Header.Options.UseForeColor = true;
-            this.xtraTabPage3.Appearance.HeaderActive.ForeColor = System.Drawing.Color.Green;
-            this.xtraTabPage3.Appearance.HeaderActive.Options.UseForeColor = true;
-            this.xtraTabPage3.Controls.Add(this.numericUpDownMaxNo);
-            this.xtraTabPage3.Controls.Add(this.labelMaxNumberOfHops);
-            this.xtraTabPage3.Controls.Add(this.radioButtonMaxValueNeighbours);
-            this.xtraTabPage3.Controls.Add(this.radioButtonMinValueNeighbours);
-            this.xtraTabPage3.Controls.Add(this.radioButtonMinValueDownstream);
-            this.xtraTabPage3.Controls.Add(this.radioButtonMinValueUpstream);
-            this.xtraTabPage3.Controls.Add(this.radioButtonMaxValueDownstream);
-            this.xtraTabPage3.Controls.Add(this.radioButtonMaxValueUpstream);
-            this.xtraTabPage3.Controls.Add(this.radioButtonDownstreamElement);
-            this.xtraTabPage3.Controls.Add(this.radioButtonUpstreamElement);
-            this.xtraTabPage3.Controls.Add(this.radioButtonClosestNode);
-            this.xtraTabPage3.Name = "xtraTabPage3";
-            this.xtraTabPage3.ShowCloseButton = DevExpress.Utils.DefaultBoolean.True;
-            this.xtraTabPage3.Size = new System.Drawing.Size(522, 309);
-            this.xtraTabPage3.Tag = "";
-            this.xtraTabPage3.Text = "Assignment Options";
+            this.xtraTabPageAssignmentOptions.Appearance.Header.ForeColor = System.Drawing.Color.Green;
+            this.xtraTabPageAssignmentOptions.Appearance.Header.Options.UseForeColor = true;
+            this.xtraTabPageAssignmentOptions.Appearance.HeaderActive.ForeColor = System.Drawing.Color.Green;
+            this.xtraTabPageAssignmentOptions.Appearance.HeaderActive.Options.UseForeColor = true;
+            this.xtraTabPageAssignmentOptions.Controls.Add(this.numericUpDownMaxNo);
+            this.xtraTabPageAssignmentOptions.Controls.Add(this.labelMaxNumberOfHops);
+            this.xtraTabPageAssignmentOptions.Controls.Add(this.radioButtonMaxValueNeighbours);
+            this.xtraTabPageAssignmentOptions.Controls.Add(this.radioButtonMinValueNeighbours);
+            this.xtraTabPageAssignmentOptions.Controls.Add(this.radioButtonMinValueDownstream);
+            this.xtraTabPageAssignmentOptions.Controls.Add(this.radioButtonMinValueUpstream);
+            this.xtraTabPageAssignmentOptions.Controls.Add(this.radioButtonMaxValueDownstream);
+            this.xtraTabPageAssignmentOptions.Controls.Add(this.radioButtonMaxValueUpstream);
+            this.xtraTabPageAssignmentOptions.Controls.Add(this.radioButtonDownstreamElement);
+            this.xtraTabPageAssignmentOptions.Controls.Add(this.radioButtonUpstreamElement);
+            this.xtraTabPageAssignmentOptions.Controls.Add(this.radioButtonClosestNode);
+            this.xtraTabPageAssignmentOptions.Name = "xtraTabPageAssignmentOptions";
+            this.xtraTabPageAssignmentOptions.ShowCloseButton = DevExpress.Utils.DefaultBoolean.True;
+            this.xtraTabPageAssignmentOptions.Size = new System.Drawing.Size(522, 309);
+            this.xtraTabPageAssignmentOptions.Tag = "";
+            this.xtraTabPageAssignmentOptions.Text = "Assignment Options";
             // 
             // numericUpDownMaxNo
             // 
@@ -1196,8 +1196,8 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             this.xtraTabPageTarget.ResumeLayout(false);
             this.xtraTabPageAssignment.ResumeLayout(false);
             this.xtraTabPageAssignment.PerformLayout();
-            this.xtraTabPage3.ResumeLayout(false);
-            this.xtraTabPage3.PerformLayout();
+            this.xtraTabPageAssignmentOptions.ResumeLayout(false);
+            this.xtraTabPageAssignmentOptions.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownMaxNo)).EndInit();
             this.xtraTabPage4.ResumeLayout(false);
             this.xtraTabPage4.PerformLayout();
@@ -1270,7 +1270,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.ComboBox comboBoxSourceAttribute;
         private System.Windows.Forms.ComboBox comboBoxSourceLayer;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage3;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPageAssignmentOptions;
         private System.Windows.Forms.NumericUpDown numericUpDownMaxNo;
         private System.Windows.Forms.Label labelMaxNumberOfHops;
         private System.Windows.Forms.RadioButton radioButtonMaxValueNeighbours;

@@ -82,7 +82,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             radioButtonAssignRaster.Text = Properties.Resources.InterpolationForm_Assign_from_raster_grid_cells;
             label10.Text = Properties.Resources.InterpolationForm_Source_attribute;
             label11.Text = Properties.Resources.InterpolationForm_Source_map_layer;
-            xtraTabPage3.Text = Properties.Resources.InterpolationForm_Assignment_options;
+            xtraTabPageAssignmentOptions.Text = Properties.Resources.InterpolationForm_Assignment_options;
             labelMaxNumberOfHops.Text = Properties.Resources.InterpolationForm_Max__number_of_hops;
             radioButtonMaxValueNeighbours.Text = Properties.Resources.InterpolationForm_Max_value_of_neighbours;
             radioButtonMinValueNeighbours.Text = Properties.Resources.InterpolationForm_Min_value_of_neighbours;
@@ -719,16 +719,16 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
 
             // A hidden options page is left hidden. Otherwise it is usable only for the two
             // network methods and is disabled for all others.
-            if (tabControlDX2.GetTabPageState(xtraTabPage3) != TabControlDX.TabPageState.Hidden)
+            if (tabControlDX2.GetTabPageState(xtraTabPageAssignmentOptions) != TabControlDX.TabPageState.Hidden)
             {
                 //enable or disable assignment option page
                 if (radioButtonIntAlongPath.Checked || radioButtonIntNeighbours.Checked)
                 {
-                    tabControlDX2.SetTabPageState(xtraTabPage3, TabControlDX.TabPageState.Normal);//enable tabpage
+                    tabControlDX2.SetTabPageState(xtraTabPageAssignmentOptions, TabControlDX.TabPageState.Normal);//enable tabpage
                 }
                 else
                 {
-                    tabControlDX2.SetTabPageState(xtraTabPage3, TabControlDX.TabPageState.Disabled);//disable tabpage
+                    tabControlDX2.SetTabPageState(xtraTabPageAssignmentOptions, TabControlDX.TabPageState.Disabled);//disable tabpage
                 }
             }
 
