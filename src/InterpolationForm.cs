@@ -219,8 +219,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
             // are ignored.
             foreach (KeyValuePair<string, List<CommandResultInfo>> pair in arg.TableActionMuids)
             {
-                string tableName = pair.Key;
-                switch (tableName)
+                switch (pair.Key)
                 {
                     case "m_StatusCode":
                         // The reload refills the target attributes and status lists: the chosen
@@ -441,11 +440,10 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
         {
             SaveAllParams();
             tabControlDX2.SelectedTabPage = tabControlDX2.TabPages[(int)TabPages.Report];
-            //false means run the tool
-            var status = false;
             if (_presenter != null)
             {
-                _presenter.RunEngine(txtConfigFile.Text, _param, status);
+                //false means run the tool
+                _presenter.RunEngine(txtConfigFile.Text, _param, false);
                 SetSummaryText();
             }
         }

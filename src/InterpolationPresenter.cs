@@ -78,8 +78,7 @@ namespace LANNOLOR.Amelia.Tools.InterpolationToolUI
       {
          // Ignores sTableName and always reads m_StatusCode, keeping names whose type number is
          // "1".
-         List<string> items = _dataTables.GetCSTable("m_StatusCode").GetDistinctStringsFilteredOrder("StatusCodeName", "StatusCodeTypeNo", "1", true, "StatusCodeNo", false);
-         return items;
+         return _dataTables.GetCSTable("m_StatusCode").GetDistinctStringsFilteredOrder("StatusCodeName", "StatusCodeTypeNo", "1", true, "StatusCodeNo", false);
       }
       public int GetElementIndex(string sTableName)
       {
